@@ -1,0 +1,10 @@
+using UnityEngine;
+public class ActiveHelp : MonoBehaviour
+{
+    void Start()
+    {
+    }
+    void Update()
+    {
+    }
+}

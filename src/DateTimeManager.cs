@@ -1,0 +1,60 @@
+using UnityEngine;
+using System;
+public class DateTimeManager 
+{
+    private static string dayString = "HaveYouAnyWool";
+
+    private static DateTime today; 
+    private static DateTime lastDay;
+
+    const string LastDate = "BlahBlahBlackSheep";
+
+    private static int dayIndex;
+
+    public static int GetDayIndex()
+    {
+        return dayIndex;
+    }
+    public static DateTime GetLastDate()
+    {
+        today = GetCurrentDate();
+        // With no stored date this falls back to today, so a first run reads as played today.
+        string rs = PlayerPrefs.GetString(LastDate, today.ToString("d"));
+        DateTime rsDate = Convert.ToDateTime(rs);
+
+        return rsDate;
+    }
+    public static void SetLastDate()
+    {
+        today = GetCurrentDate();
+        // Stored in the short date format, which is read back by Convert.ToDateTime in
+        // GetLastDate.
+        PlayerPrefs.SetString(LastDate, today.ToString("d"));
+        PlayerPrefs.SetInt(dayString, dayIndex);
+    }
+    public static DateTime GetCurrentDate()
+    {
+        var temp = DateTime.Today;
+        return temp;
+    }
+
+    static void GetLastDay()
+    {
+        dayIndex = PlayerPrefs.GetInt(dayString, 0);
+    }
+    static bool IsDateChaged()
+    {
+        return today != lastDay;
+    }
+    static void ChangeDayIndex()
+    {
+        GetLastDay();
+        // Caps the index at 6: once it reaches 6 it stays there, otherwise it is incremented by
+        // one, so a stored 0 becomes 1.
+        dayIndex = dayIndex >= 6 ? dayIndex : dayIndex += 1;
+    }
+    
+
+    
+    
+}

@@ -1,0 +1,24 @@
+using UnityEngine;
+
+namespace SydaTec
+{
+    public class WebViewListener : AndroidJavaProxy
+    {
+        /// <summary>
+        /// Proxy for the Java WebViewListener interface in the reward package.
+        /// </summary>
+        public WebViewListener() : base("in.co.cc.nsdk.reward.WebViewListener")
+        {
+            Debug.Log("WebViewListener");
+        }
+
+        /// <summary>
+        /// The points total arrives as a string and is only logged, never parsed.
+        /// </summary>
+        public void onWebViewClosed(bool success, string result, string userTotalPoints)
+        {
+            Debug.Log("onWebViewClosed Succces: "+success+ "result:" +result+ " UserTotalPoints" + userTotalPoints);
+            
+        }
+    }
+}

@@ -26,7 +26,10 @@ public class DateTimeManager
     }
     public static void SetLastDate()
     {
-        today = GetCurrentDate();
+        lastDay = GetLastDate();
+        // A play on another day than the stored one moves the stored index on; on the same day
+        // the stored index is kept.
+        if (IsDateChaged()) ChangeDayIndex(); else GetLastDay();
         // Stored in the short date format, which is read back by Convert.ToDateTime in
         // GetLastDate.
         PlayerPrefs.SetString(LastDate, today.ToString("d"));

@@ -27,10 +27,29 @@ public class GameManager : MonoBehaviour {
     [SerializeField] MenuSystem menuSystem;
     [SerializeField] TextMeshProUGUI infoText;
 
+    /// <summary>
+    /// Raised when a power-up collectable is collected
+    /// </summary>
     public static event Action OnPowerActive;
+
+    /// <summary>
+    /// Raised when the run is over
+    /// </summary>
     public static event Action OnGameOut;
+
+    /// <summary>
+    /// Raised when the game is paused
+    /// </summary>
     public static event Action OnGamePaused;
+
+    /// <summary>
+    /// Raised when the game goes on after a pause
+    /// </summary>
     public static event Action OnGameResumed;
+
+    /// <summary>
+    /// Raised when the main menu is shown
+    /// </summary>
     public static event Action OnGameMenus;
 
     /// <summary>

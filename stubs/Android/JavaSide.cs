@@ -28,7 +28,7 @@ namespace JavaSide
     /// <summary>
     /// Finds the classes and makes the objects that the scripts name.
     /// </summary>
-    public static class Jvm
+    static class Jvm
     {
         static readonly Dictionary<string, JavaObject> classes = new Dictionary<string, JavaObject>();
 
@@ -55,11 +55,13 @@ namespace JavaSide
 
         public override object Call(string methodName, object[] args)
         {
-            entries.TryGetValue(args.FirstOrDefault() ?? "", out object value);
             switch (methodName)
             {
-                case "put": entries[args[0]] = args[1]; return value;
-                case "get": return value;
+                case "put":
+                    entries.TryGetValue(args[0], out object previous);
+                    entries[args[0]] = args[1];
+                    return previous;
+                case "get": return entries.TryGetValue(args[0], out object value) ? value : null;
                 case "keySet": return new KeySet(entries.Keys.ToList());
                 default: return base.Call(methodName, args);
             }

@@ -9,7 +9,6 @@ namespace DG.Tweening
     public abstract class Tween
     {
         internal Action onComplete;
-        internal bool killed;
 
         /// <summary>
         /// Moves the tween on by dt seconds; true once it has finished.
@@ -81,7 +80,7 @@ namespace DG.Tweening
         internal static void Update(float dt)
         {
             foreach (Tween tween in tweens.ToArray())
-                if (!tween.killed && Finished(tween, dt)) tweens.Remove(tween);
+                if (tweens.Contains(tween) && Finished(tween, dt)) tweens.Remove(tween);
         }
 
         /// <summary>
@@ -108,9 +107,7 @@ namespace DG.Tweening
         /// </summary>
         public static void Kill(this Tween tween)
         {
-            if (tween == null) return;
-            tween.killed = true;
-            DOTween.tweens.Remove(tween);
+            if (tween != null) DOTween.tweens.Remove(tween);
         }
     }
 }

@@ -144,7 +144,9 @@ namespace JavaSide
     /// what updateX/setX receives is what getX/isX gives back (null otherwise); addParams merges
     /// into the map that getAllParams gives, clearAllParams empties it; getXBuilder gives a builder
     /// whose setters give it back and whose build() holds their values; an observer handed over
-    /// stays in the record for the host to answer, but apiInit and apiCreate answer at once.
+    /// stays in the record for the host to answer, but apiInit and apiCreate answer at once, with
+    /// success, and from then on isApiInited gives true. On NAZARASDK$App, updateVersion sets what
+    /// getAppVersion gives.
     /// </summary>
     public class Sdk : JavaObject
     {
@@ -160,6 +162,11 @@ namespace JavaSide
 
         readonly HashMap allParams = new HashMap();
 
+        /// <summary>
+        /// One state of the SDK for all its classes: apiInit or apiCreate has been answered with success.
+        /// </summary>
+        static bool apiInited;
+
         internal Sdk(string className) : base(className) { }
 
         public override object Call(string methodName, object[] args)
@@ -169,12 +176,16 @@ namespace JavaSide
             bool getter = methodName.StartsWith("get") || methodName.StartsWith("is");
             bool setter = methodName.StartsWith("update") || methodName.StartsWith("set");
             string property = methodName.Substring(methodName.StartsWith("update") ? 6 : methodName.StartsWith("is") ? 2 : getter || setter ? 3 : 0);
+            if (className.EndsWith("$App") && property == "Version") property = "AppVersion";
             switch (methodName)
             {
                 case "apiInit":
                 case "apiCreate":
                     ((AndroidJavaProxy)args[0]).Invoke("onApiInit", new object[] { true, "init success" });
+                    apiInited = true;
                     return null;
+                case "isApiInited":
+                    return apiInited;
                 case "addParams":
                     foreach (var entry in ((HashMap)args[0]).entries) allParams.entries[entry.Key] = entry.Value;
                     return null;

@@ -27,6 +27,8 @@ public class FPS : MonoBehaviour
     }
     void Update()
     {
+        // A paused frame (time scale 0) has no rate to add.
+        if (Time.deltaTime <= 0f) return;
         timeleft -= Time.deltaTime;
         // Each frame adds its instantaneous rate; dividing by frames later gives the average, e.g.
         // 30 frames of 1/60 s each average 60.

@@ -31,8 +31,8 @@ public class ScreenShotCamControl : MonoBehaviour {
     public void Init () {
 
         // The camera is parented to a pivot placed at the target, so rotating the pivot orbits the
-        // camera around the target.
-        rotator = new GameObject ("rotator").transform;
+        // camera around the target. The pivot is made once and reused by later sessions.
+        if (rotator == null) rotator = new GameObject ("rotator").transform;
         rotator.position = target.position;
         transform.SetParent (rotator);
         GetComponent<CamControl> ().enabled = false;

@@ -22,6 +22,8 @@ public class YO_FPS : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
+        // A paused frame (time scale 0) has no rate to add.
+        if (Time.deltaTime <= 0f) return;
         timeleft -= Time.deltaTime;
         // Adds each frame's rate scaled by Time.timeScale, e.g. 0.02 seconds at scale 1 adds 50.
         accum += Time.timeScale / Time.deltaTime;

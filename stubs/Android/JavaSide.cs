@@ -14,7 +14,7 @@ namespace JavaSide
     /// </summary>
     public class JavaObject
     {
-        public readonly string className;
+        internal readonly string className;
 
         public JavaObject(string className) { this.className = className; }
 
@@ -49,7 +49,7 @@ namespace JavaSide
 
     public class HashMap : JavaObject
     {
-        public readonly Dictionary<object, object> entries = new Dictionary<object, object>();
+        internal readonly Dictionary<object, object> entries = new Dictionary<object, object>();
 
         public HashMap() : base("java.util.HashMap") { }
 
@@ -92,7 +92,7 @@ namespace JavaSide
         }
     }
 
-    public class JSONObject : JavaObject
+    class JSONObject : JavaObject
     {
         readonly Dictionary<string, object> values = new Dictionary<string, object>();
 

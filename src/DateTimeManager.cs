@@ -19,17 +19,16 @@ public class DateTimeManager
     {
         today = GetCurrentDate();
         // With no stored date this falls back to today, so a first run reads as played today.
-        string rs = PlayerPrefs.GetString(LastDate, today.ToString("d"));
-        DateTime rsDate = Convert.ToDateTime(rs);
+        string storedDate = PlayerPrefs.GetString(LastDate, today.ToString("d"));
 
-        return rsDate;
+        return Convert.ToDateTime(storedDate);
     }
     public static void SetLastDate()
     {
         lastDay = GetLastDate();
         // A play on another day than the stored one moves the stored index on; on the same day
         // the stored index is kept.
-        if (IsDateChaged()) ChangeDayIndex(); else GetLastDay();
+        if (IsDateChaged()) ChangeDayIndex(); else LoadDayIndex();
         // Stored in the short date format, which is read back by Convert.ToDateTime in
         // GetLastDate.
         PlayerPrefs.SetString(LastDate, today.ToString("d"));
@@ -37,11 +36,10 @@ public class DateTimeManager
     }
     public static DateTime GetCurrentDate()
     {
-        var temp = DateTime.Today;
-        return temp;
+        return DateTime.Today;
     }
 
-    static void GetLastDay()
+    static void LoadDayIndex()
     {
         dayIndex = PlayerPrefs.GetInt(dayString, 0);
     }
@@ -51,10 +49,10 @@ public class DateTimeManager
     }
     static void ChangeDayIndex()
     {
-        GetLastDay();
+        LoadDayIndex();
         // Caps the index at 6: once it reaches 6 it stays there, otherwise it is incremented by
         // one, so a stored 0 becomes 1.
-        dayIndex = dayIndex >= 6 ? dayIndex : dayIndex += 1;
+        dayIndex = dayIndex >= 6 ? dayIndex : dayIndex + 1;
     }
     
 

@@ -37,8 +37,7 @@ public class FPS : MonoBehaviour
         if (timeleft <= 0.0)
         {
             fps = accum / frames;
-            string format = string.Format("{0}", Mathf.RoundToInt(fps));
-            textFPS.text = format;
+            textFPS.text = string.Format("{0}", Mathf.RoundToInt(fps));
             // Below 10 shows red, below 30 yellow, otherwise green.
             if (fps < 10)
                 textFPS.color = Color.red;

@@ -16,7 +16,6 @@ public class Fuel : Powerup {
     /// Applies a boost to the fuel
     /// </summary>
     public override void ApplyPowerup() {
-        PlayerControl player = GameManager.Player;
         // FindObjectOfType searches the scene on every pickup and returns null when no FuelManager
         // exists, which makes the next line throw.
         FuelManager fuelManager = FindObjectOfType<FuelManager>();

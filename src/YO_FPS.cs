@@ -35,9 +35,8 @@ public class YO_FPS : MonoBehaviour
             // display two fractional digits (f2 format)
             float fps = accum / frames;
             // The shown value is the mean of per-frame rates, not frames divided by elapsed time.
-            string format = System.String.Format("{0:F2} FPS", fps);
             // The colour is red below 10, yellow from 10 to under 30, and green from 30 up.
-            textFPS.text = format;
+            textFPS.text = System.String.Format("{0:F2} FPS", fps);
 
             // Set Color for differnet FPS
             if (fps < 10)

@@ -302,23 +302,23 @@ namespace SydaTec {
 			/// User getter below follows this same shape.
 			/// </summary>
 			public static string getFirstName() {
-				string userName = null;
+				string firstName = null;
 				AndroidJavaClass jcNz =
 					new AndroidJavaClass ("in.co.cc.nsdk.NAZARASDK$User");
 				if (jcNz != null) {
-					userName = jcNz.CallStatic<string> ("getFirstName");
+					firstName = jcNz.CallStatic<string> ("getFirstName");
 				}
-				return userName;
+				return firstName;
 			}
 
 			public static string getLastName() {
-				string userName = null;
+				string lastName = null;
 				AndroidJavaClass jcNz =
 					new AndroidJavaClass ("in.co.cc.nsdk.NAZARASDK$User");
 				if (jcNz != null) {
-					userName = jcNz.CallStatic<string> ("getLastName");
+					lastName = jcNz.CallStatic<string> ("getLastName");
 				}
-				return userName;
+				return lastName;
 			}
 
 			public static void updateLastName(string lastName) {
@@ -338,13 +338,13 @@ namespace SydaTec {
 			}
 
 			public static string getEmail() {
-				string userName = null;
+				string email = null;
 				AndroidJavaClass jcNz =
 					new AndroidJavaClass ("in.co.cc.nsdk.NAZARASDK$User");
 				if (jcNz != null) {
-					userName = jcNz.CallStatic<string> ("getEmail");
+					email = jcNz.CallStatic<string> ("getEmail");
 				}
-				return userName;
+				return email;
 			}
 
 			public static void updateAge(string age) {
@@ -356,13 +356,13 @@ namespace SydaTec {
 			}
 
 			public static string getAge() {
-				string userName = null;
+				string age = null;
 				AndroidJavaClass jcNz =
 					new AndroidJavaClass ("in.co.cc.nsdk.NAZARASDK$User");
 				if (jcNz != null) {
-					userName = jcNz.CallStatic<string> ("getAge");
+					age = jcNz.CallStatic<string> ("getAge");
 				}
-				return userName;
+				return age;
 			}
 
 			public static void updateGender(string gender) {
@@ -374,13 +374,13 @@ namespace SydaTec {
 			}
 
 			public static string getGender() {
-				string userName = null;
+				string gender = null;
 				AndroidJavaClass jcNz =
 					new AndroidJavaClass ("in.co.cc.nsdk.NAZARASDK$User");
 				if (jcNz != null) {
-					userName = jcNz.CallStatic<string> ("getGender");
+					gender = jcNz.CallStatic<string> ("getGender");
 				}
-				return userName;
+				return gender;
 			}
 
 			public static void updateCity(string city) {
@@ -392,13 +392,13 @@ namespace SydaTec {
 			}
 
 			public static string getCity() {
-				string userName = null;
+				string city = null;
 				AndroidJavaClass jcNz =
 					new AndroidJavaClass ("in.co.cc.nsdk.NAZARASDK$User");
 				if (jcNz != null) {
-					userName = jcNz.CallStatic<string> ("getCity");
+					city = jcNz.CallStatic<string> ("getCity");
 				}
-				return userName;
+				return city;
 			}
 
 			public static void updateAddress(string address) {
@@ -410,13 +410,13 @@ namespace SydaTec {
 			}
 
 			public static string getAddress() {
-				string userName = null;
+				string address = null;
 				AndroidJavaClass jcNz =
 					new AndroidJavaClass ("in.co.cc.nsdk.NAZARASDK$User");
 				if (jcNz != null) {
-					userName = jcNz.CallStatic<string> ("getAddress");
+					address = jcNz.CallStatic<string> ("getAddress");
 				}
-				return userName;
+				return address;
 			}
 
 			public static void updatePhone(string phone) {
@@ -428,13 +428,13 @@ namespace SydaTec {
 			}
 
 			public static string getPhone() {
-				string userName = null;
+				string phone = null;
 				AndroidJavaClass jcNz =
 					new AndroidJavaClass ("in.co.cc.nsdk.NAZARASDK$User");
 				if (jcNz != null) {
-					userName = jcNz.CallStatic<string> ("getPhone");
+					phone = jcNz.CallStatic<string> ("getPhone");
 				}
-				return userName;
+				return phone;
 			}
 
 			public static void updateProfilePic(string pic) {
@@ -446,13 +446,13 @@ namespace SydaTec {
 			}
 
 			public static string getProfilePic() {
-				string userName = null;
+				string profilePic = null;
 				AndroidJavaClass jcNz =
 					new AndroidJavaClass ("in.co.cc.nsdk.NAZARASDK$User");
 				if (jcNz != null) {
-					userName = jcNz.CallStatic<string> ("getProfilePic");
+					profilePic = jcNz.CallStatic<string> ("getProfilePic");
 				}
-				return userName;
+				return profilePic;
 			}
 
 			public static void updateGameInterests(string interests) {
@@ -464,46 +464,46 @@ namespace SydaTec {
 			}
 
 			public static string getGameInterests() {
-				string userName = null;
+				string gameInterests = null;
 				AndroidJavaClass jcNz =
 					new AndroidJavaClass ("in.co.cc.nsdk.NAZARASDK$User");
 				if (jcNz != null) {
-					userName = jcNz.CallStatic<string> ("getGameInterests");
+					gameInterests = jcNz.CallStatic<string> ("getGameInterests");
 				}
-				return userName;
+				return gameInterests;
 			}
 
 			/// <summary>
 			/// Read-only here: this class has no matching update method for this id.
 			/// </summary>
 			public static string getBeltarixId() {
-				string userName = null;
+				string beltarixId = null;
 				AndroidJavaClass jcNz =
 					new AndroidJavaClass ("in.co.cc.nsdk.NAZARASDK$User");
 				if (jcNz != null) {
-					userName = jcNz.CallStatic<string> ("getBeltarixId");
+					beltarixId = jcNz.CallStatic<string> ("getBeltarixId");
 				}
-				return userName;
+				return beltarixId;
 			}
 
 			public static string getCreatedOnTime() {
-				string userName = null;
+				string createdOnTime = null;
 				AndroidJavaClass jcNz =
 					new AndroidJavaClass ("in.co.cc.nsdk.NAZARASDK$User");
 				if (jcNz != null) {
-					userName = jcNz.CallStatic<string> ("getCreatedOnTime");
+					createdOnTime = jcNz.CallStatic<string> ("getCreatedOnTime");
 				}
-				return userName;
+				return createdOnTime;
 			}
 
 			public static string getUpdatedOnTime() {
-				string userName = null;
+				string updatedOnTime = null;
 				AndroidJavaClass jcNz =
 					new AndroidJavaClass ("in.co.cc.nsdk.NAZARASDK$User");
 				if (jcNz != null) {
-					userName = jcNz.CallStatic<string> ("getUpdatedOnTime");
+					updatedOnTime = jcNz.CallStatic<string> ("getUpdatedOnTime");
 				}
-				return userName;
+				return updatedOnTime;
 			}
 
 			/// <summary>
@@ -565,63 +565,63 @@ namespace SydaTec {
 			}
 
 			public static string getManufacturer() {
-				string deviceModel = null;
+				string manufacturer = null;
 				AndroidJavaClass jcNz =
 					new AndroidJavaClass ("in.co.cc.nsdk.NAZARASDK$Device");
 				if (jcNz != null) {
-					deviceModel = jcNz.CallStatic<string> ("getManufacturer");
+					manufacturer = jcNz.CallStatic<string> ("getManufacturer");
 				}
-				return deviceModel;
+				return manufacturer;
 			}
 
 			public static string getOs() {
-				string deviceModel = null;
+				string os = null;
 				AndroidJavaClass jcNz =
 					new AndroidJavaClass ("in.co.cc.nsdk.NAZARASDK$Device");
 				if (jcNz != null) {
-					deviceModel = jcNz.CallStatic<string> ("getOs");
+					os = jcNz.CallStatic<string> ("getOs");
 				}
-				return deviceModel;
+				return os;
 			}
 
 			public static string getMcc() {
-				string deviceModel = null;
+				string mcc = null;
 				AndroidJavaClass jcNz =
 					new AndroidJavaClass ("in.co.cc.nsdk.NAZARASDK$Device");
 				if (jcNz != null) {
-					deviceModel = jcNz.CallStatic<string> ("getMcc");
+					mcc = jcNz.CallStatic<string> ("getMcc");
 				}
-				return deviceModel;
+				return mcc;
 			}
 
 			public static string getMnc() {
-				string deviceModel = null;
+				string mnc = null;
 				AndroidJavaClass jcNz =
 					new AndroidJavaClass ("in.co.cc.nsdk.NAZARASDK$Device");
 				if (jcNz != null) {
-					deviceModel = jcNz.CallStatic<string> ("getMnc");
+					mnc = jcNz.CallStatic<string> ("getMnc");
 				}
-				return deviceModel;
+				return mnc;
 			}
 
 			public static string getCreatedOnTime() {
-				string deviceModel = null;
+				string createdOnTime = null;
 				AndroidJavaClass jcNz =
 					new AndroidJavaClass ("in.co.cc.nsdk.NAZARASDK$Device");
 				if (jcNz != null) {
-					deviceModel = jcNz.CallStatic<string> ("getCreatedOnTime");
+					createdOnTime = jcNz.CallStatic<string> ("getCreatedOnTime");
 				}
-				return deviceModel;
+				return createdOnTime;
 			}
 
 			public static string getUpdatedOnTime() {
-				string deviceModel = null;
+				string updatedOnTime = null;
 				AndroidJavaClass jcNz =
 					new AndroidJavaClass ("in.co.cc.nsdk.NAZARASDK$Device");
 				if (jcNz != null) {
-					deviceModel = jcNz.CallStatic<string> ("getUpdatedOnTime");
+					updatedOnTime = jcNz.CallStatic<string> ("getUpdatedOnTime");
 				}
-				return deviceModel;
+				return updatedOnTime;
 			}
 
 			public static void clearAdditionalParam() {
@@ -1147,11 +1147,11 @@ namespace SydaTec {
 				new AndroidJavaClass ("in.co.cc.nsdk.NAZARASDK$Event");
 
 			public static AndroidJavaObject getEventBuilder() {
-				AndroidJavaObject notificationBuilder = null;
+				AndroidJavaObject eventBuilder = null;
 				if (jcNz != null) {
-					notificationBuilder = jcNz.CallStatic<AndroidJavaObject> ("getEventBuilder");
+					eventBuilder = jcNz.CallStatic<AndroidJavaObject> ("getEventBuilder");
 				}
-				return notificationBuilder;
+				return eventBuilder;
 			}
 
 			/// <summary>
@@ -1371,7 +1371,7 @@ namespace SydaTec {
 			}
 
 			public static void showCP() {
-				if (jcNz != null && jcNz != null) {
+				if (jcNz != null) {
 					jcNz.CallStatic ("showCP");
 				}
 			}

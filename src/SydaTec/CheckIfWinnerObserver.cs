@@ -2,9 +2,7 @@ using UnityEngine;
 
 namespace SydaTec
 {
-    public class CheckIfWinnerObserver 
-    
-    : AndroidJavaProxy
+    public class CheckIfWinnerObserver : AndroidJavaProxy
     {
         /// <summary>
         /// The interface name string must match the Java side exactly, or Unity cannot build the

@@ -2,9 +2,7 @@ using UnityEngine;
 
 namespace SydaTec
 {
-    public class CheckWinnerDetailsSubmitted 
-    
-    : AndroidJavaProxy
+    public class CheckWinnerDetailsSubmitted : AndroidJavaProxy
     {
         /// <summary>
         /// Receives the result of a winner-details submission through the named Java interface.
